@@ -1,0 +1,122 @@
+using Social_Networking_EAD.Models;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace Social_Networking_EAD.Controllers
+{
+    public class HomeController : Controller
+    {
+        private postEntities db = new postEntities();
+        private UserEntities db1 = new UserEntities();
+        private friendEntities db2 = new friendEntities();
+        // GET: Home
+        public ActionResult home()
+        {
+            return View();
+        }
+
+        public ActionResult login()
+        {
+            return View();
+        }
+        public ActionResult profile()
+        {
+            return View();
+        }
+        public ActionResult messages()
+        {
+            return View();
+        }
+        public ActionResult friends()
+        {
+            return View();
+        }
+        public ActionResult support()
+        {
+            return View();
+        }
+        public ActionResult about()
+        {
+            return View();
+        }
+        public ActionResult contact()
+        {
+            return View();
+        }
+
+        public ActionResult admin()
+        {
+            return View();
+        }
+
+        [HttpPost]
+        public ActionResult savePost(Post p)
+        {
+            p.email= Session["email"]+"";
+            db.Posts.Add(p);
+            db.SaveChanges();
+            return RedirectToAction("home", "Home");
+        }
+
+        public JsonResult getPost()
+        {
+            string email = Request["email"];
+            List<Post> list = db.Posts.Where(x => x.email.Equals(email)).ToList();
+            return Json(list, JsonRequestBehavior.AllowGet);
+        }
+
+        public JsonResult searchUser()
+        {
+            string email= Request["email"];
+            userTable u = db1.userTables.Find(email);
+
+            if(u==null)
+            return Json(false, JsonRequestBehavior.AllowGet);
+
+            return Json(u.question, JsonRequestBehavior.AllowGet);
+        }
+
+        public JsonResult addFriend()
+        {
+            string email = Request["email"];
+            string friend = Request["friend"];
+            Friend f = new Friend();
+            Friend f2 = new Friend();
+
+            f.email = email;
+            f.friend1 = friend;
+
+            f2.email = friend;
+            f2.friend1 = email;
+
+            db2.Friends.Add(f);
+            db2.Friends.Add(f2);
+
+            db2.SaveChanges();
+
+            return Json(true, JsonRequestBehavior.AllowGet);
+        }
+
+        public JsonResult friendList()
+        {
+            string email = Request["email"];
+            List<Friend> list = db2.Friends.Where(x => x.email.Equals(email)).ToList();
+            List<string> friend = new List<string>();
+            userTable u = new userTable();
+            string n = null;
+
+
+            for (int i=0; i < list.Count; i++)
+            {
+                u = db1.userTables.Find(list[i].friend1);
+                n = u.fname +" "+u.lname;
+                friend.Add(n);
+            }
+
+            return Json(friend, JsonRequestBehavior.AllowGet);
+        }
+    }
+}
