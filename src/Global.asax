@@ -1,0 +1,1 @@
+<%@ Application Inherits="Social_Networking_EAD.MvcApplication" Language="C#" %>
