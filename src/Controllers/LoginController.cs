@@ -37,7 +37,7 @@ namespace Social_Networking_EAD.Controllers
                     string fileName = Path.GetFileName(postedFile.FileName);
 
                     postedFile.SaveAs(
-                        Server.MapPath("~\\Files\\" +
+                        Server.MapPath("~/Files/" +
                                           fileName));
 
                    u.photo = fileName;
