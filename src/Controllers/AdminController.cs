@@ -28,8 +28,10 @@ namespace Social_Networking_EAD.Controllers
         {
             string email = Request["email"];
             userTable u = new userTable();
-            if (email!=null) {
+            if (email!=null && Session["email"]!=null) {
                 u = db.userTables.Find(email);
+                if (u == null)
+                    return Json(false, JsonRequestBehavior.AllowGet);
                 db.userTables.Remove(u);
                 db.SaveChanges();
                 return Json(true, JsonRequestBehavior.AllowGet);

@@ -55,6 +55,8 @@ namespace Social_Networking_EAD.Controllers
         [HttpPost]
         public ActionResult savePost(Post p)
         {
+            if (Session["email"] == null)
+                return RedirectToAction("Index", "Login");
             p.email= Session["email"]+"";
             db.Posts.Add(p);
             db.SaveChanges();
@@ -81,8 +83,10 @@ namespace Social_Networking_EAD.Controllers
 
         public JsonResult addFriend()
         {
-            string email = Request["email"];
+            string email = Session["email"] as string;
             string friend = Request["friend"];
+            if (email == null)
+                return Json(false, JsonRequestBehavior.AllowGet);
             Friend f = new Friend();
             Friend f2 = new Friend();
 
@@ -112,6 +116,8 @@ namespace Social_Networking_EAD.Controllers
             for (int i=0; i < list.Count; i++)
             {
                 u = db1.userTables.Find(list[i].friend1);
+                if (u == null)
+                    continue;
                 n = u.fname +" "+u.lname;
                 friend.Add(n);
             }

@@ -34,7 +34,9 @@ namespace Social_Networking_EAD.Controllers
                 for (int i = 0; i < Request.Files.Count; ++i)
                 {
                     var postedFile = Request.Files[i];
-                    string fileName = Path.GetFileName(postedFile.FileName);
+                    string fileName = System.Guid.NewGuid() + "_" + Path.GetFileName(postedFile.FileName);
+                    if (!new[] { ".png", ".jpg", ".jpeg", ".gif", ".bmp", ".webp" }.Contains(Path.GetExtension(fileName).ToLower()))
+                        continue;
 
                     postedFile.SaveAs(
                         Server.MapPath("~/Files/" +
@@ -105,7 +107,7 @@ namespace Social_Networking_EAD.Controllers
 
             userTable u = db.userTables.Find(email);
 
-            if (ans.Equals(u.answer))
+            if (u != null && u.answer.Equals(ans))
                 return Json(u.password, JsonRequestBehavior.AllowGet);
 
             return Json("Invalid Answer", JsonRequestBehavior.AllowGet);
