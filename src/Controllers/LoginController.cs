@@ -29,7 +29,6 @@ namespace Social_Networking_EAD.Controllers
                 Session["email"] = u.email;
                 Session["firstName"] = u.fname;
                 Session["lname"] = u.lname;
-                Session["email"] = u.email;
 
                 for (int i = 0; i < Request.Files.Count; ++i)
                 {
