@@ -17,7 +17,6 @@ namespace Social_Networking_EAD.Controllers
         public JsonResult delete()
         {
             string email = Request["email"];
-            userTable u = new userTable();
             if((db.userTables.Find(email)==null))
             return Json(false, JsonRequestBehavior.AllowGet);
 
@@ -27,9 +26,8 @@ namespace Social_Networking_EAD.Controllers
         public JsonResult confirmDelete()
         {
             string email = Request["email"];
-            userTable u = new userTable();
             if (email!=null && Session["email"]!=null) {
-                u = db.userTables.Find(email);
+                userTable u = db.userTables.Find(email);
                 if (u == null)
                     return Json(false, JsonRequestBehavior.AllowGet);
                 db.userTables.Remove(u);

@@ -108,21 +108,18 @@ namespace Social_Networking_EAD.Controllers
         {
             string email = Request["email"];
             List<Friend> list = db2.Friends.Where(x => x.email.Equals(email)).ToList();
-            List<string> friend = new List<string>();
-            userTable u = new userTable();
-            string n = null;
+            List<string> names = new List<string>();
 
 
             for (int i=0; i < list.Count; i++)
             {
-                u = db1.userTables.Find(list[i].friend1);
+                userTable u = db1.userTables.Find(list[i].friend1);
                 if (u == null)
                     continue;
-                n = u.fname +" "+u.lname;
-                friend.Add(n);
+                names.Add(u.fname +" "+u.lname);
             }
 
-            return Json(friend, JsonRequestBehavior.AllowGet);
+            return Json(names, JsonRequestBehavior.AllowGet);
         }
     }
 }
