@@ -9,9 +9,9 @@ namespace Social_Networking_EAD.Controllers
 {
     public class HomeController : Controller
     {
-        private postEntities db = new postEntities();
-        private UserEntities db1 = new UserEntities();
-        private friendEntities db2 = new friendEntities();
+        private postEntities postDb = new postEntities();
+        private UserEntities userDb = new UserEntities();
+        private friendEntities friendDb = new friendEntities();
         // GET: Home
         public ActionResult home()
         {
@@ -58,22 +58,22 @@ namespace Social_Networking_EAD.Controllers
             if (Session["email"] == null)
                 return RedirectToAction("Index", "Login");
             p.email= Session["email"]+"";
-            db.Posts.Add(p);
-            db.SaveChanges();
+            postDb.Posts.Add(p);
+            postDb.SaveChanges();
             return RedirectToAction("home", "Home");
         }
 
         public JsonResult getPost()
         {
             string email = Request["email"];
-            List<Post> list = db.Posts.Where(x => x.email.Equals(email)).ToList();
+            List<Post> list = postDb.Posts.Where(x => x.email.Equals(email)).ToList();
             return Json(list, JsonRequestBehavior.AllowGet);
         }
 
         public JsonResult searchUser()
         {
             string email= Request["email"];
-            userTable u = db1.userTables.Find(email);
+            userTable u = userDb.userTables.Find(email);
 
             if(u==null)
             return Json(false, JsonRequestBehavior.AllowGet);
@@ -96,10 +96,10 @@ namespace Social_Networking_EAD.Controllers
             f2.email = friend;
             f2.friend1 = email;
 
-            db2.Friends.Add(f);
-            db2.Friends.Add(f2);
+            friendDb.Friends.Add(f);
+            friendDb.Friends.Add(f2);
 
-            db2.SaveChanges();
+            friendDb.SaveChanges();
 
             return Json(true, JsonRequestBehavior.AllowGet);
         }
@@ -107,13 +107,13 @@ namespace Social_Networking_EAD.Controllers
         public JsonResult friendList()
         {
             string email = Request["email"];
-            List<Friend> list = db2.Friends.Where(x => x.email.Equals(email)).ToList();
+            List<Friend> list = friendDb.Friends.Where(x => x.email.Equals(email)).ToList();
             List<string> names = new List<string>();
 
 
             for (int i=0; i < list.Count; i++)
             {
-                userTable u = db1.userTables.Find(list[i].friend1);
+                userTable u = userDb.userTables.Find(list[i].friend1);
                 if (u == null)
                     continue;
                 names.Add(u.fname +" "+u.lname);
